@@ -13,6 +13,8 @@ public class ApInterstitial
 		// Listener GameObject and Java object share this instance's hash code as their identifying
 		// string.
 		GameObject go = new GameObject("ApEventsListener" + GetHashCode(), objParam);
+		// The listener outlives scene loads, as the singleton ad networks that own it do.
+		UnityEngine.Object.DontDestroyOnLoad(go);
 		eventsListener = go.GetComponent<ApEventsListener>();
 		apJavaInterstitial = new AndroidJavaObject("com.ap.unity.ApInterstitialUnity", "" + GetHashCode());
 	}

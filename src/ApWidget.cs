@@ -15,6 +15,8 @@ public class ApWidget
 		Type[] objParam = new Type[1] { typeParam};
 		// Listener GameObject and Java widget share this object's hash code as their name string.
 		GameObject go = new GameObject("ApEventsListener" + GetHashCode(), objParam);
+		// The listener outlives scene loads, as the singleton ad networks that own it do.
+		UnityEngine.Object.DontDestroyOnLoad(go);
 		eventsListener = go.GetComponent<ApEventsListener>();
 		apJavaWidget = new AndroidJavaObject("com.ap.unity.ApWidgetUnity", "" + GetHashCode());
 	}

@@ -17,6 +17,11 @@ public  class N_ChartBoost : IAds
 	}
 	public void ini()
 	{
+		ChartboostSDK.Chartboost.didCacheInterstitial += OnInterstitialCachedHandler;
+	}
+	public   void OnInterstitialCachedHandler(ChartboostSDK.CBLocation location)
+	{
+		hasAd 	= true;
 	}
 	public  void LoadAds()
 	{

@@ -1,0 +1,7 @@
+public enum NetworkType
+{
+	UnityAd,
+	Airpush,
+	ChartBoost,
+	StartaApp
+}
