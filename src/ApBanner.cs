@@ -60,12 +60,12 @@ public class ApBanner
 	}
 
 	/// <summary>
-	/// Object.Destroy here removes the listener component, not its GameObject.
+	/// Removes the Java banner and the listener GameObject.
 	/// </summary>
 	public void Destroy()
 	{
 		apJavaBanner.Call("destroy");
-		UnityEngine.Object.Destroy(eventsListener);
+		UnityEngine.Object.Destroy(eventsListener.gameObject);
 	}
 
 }

@@ -40,10 +40,10 @@ public class ApInterstitial
 	}
 
 	/// <summary>
-	/// Removes only the listener component; the Java interstitial object is left alone here.
+	/// Removes the listener GameObject; the Java interstitial object is left alone here.
 	/// </summary>
 	public void Destroy()
 	{
-		UnityEngine.Object.Destroy(eventsListener);
+		UnityEngine.Object.Destroy(eventsListener.gameObject);
 	}
 }

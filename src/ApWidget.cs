@@ -60,6 +60,6 @@ public class ApWidget
 	{
 		isAlreadyShowed = false;
 		apJavaWidget.Call("destroy");
-		UnityEngine.Object.Destroy(eventsListener);
+		UnityEngine.Object.Destroy(eventsListener.gameObject);
 	}
 }

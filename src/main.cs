@@ -26,7 +26,6 @@ public class main : MonoBehaviour {
 		blackHoleGameplay.eaten = 0;
 		isPaused = false;
 		once = false;
-		startPlay = false;
 		disall();
 		// An unset characterColor reads as 0, the first colour; the stored index must fit both
 		// Check and player.
@@ -34,7 +33,9 @@ public class main : MonoBehaviour {
 		playerColor.color = player[PlayerPrefs.GetInt("characterColor")];
 		// With no saved best, GetFloat returns 0, shown as "Best 0".
 		highScore.text = "Best " + PlayerPrefs.GetFloat("highScore").ToString();
-
+		// startPlay is cleared by menu and left set by retry, so a retried scene starts its round.
+		if (startPlay)
+			play("play");
 	}
 	
 	// Update is called once per frame
@@ -55,6 +56,7 @@ public class main : MonoBehaviour {
 			break;
 		case "menu":
 			controlPanel.SetActive (true);
+			startPlay = false;
 			UnityEngine.SceneManagement.SceneManager.LoadScene("mainGamePlay",LoadSceneMode.Single);
 			break;
 		case "retry":

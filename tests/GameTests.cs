@@ -69,7 +69,8 @@ public class GameTests : SceneTest
 
 		Run("tap retry");
 		Assert.Equal("Best 35", Host.Find<main>("main").highScore.text);
-		Run("tap play");
+		Assert.False(Open("mainPanel") || Open("gameOverPanel"));
+		Assert.True(Open("pauseBtn"));
 		Run("swallow 2");
 		Run("wait 101");
 		Assert.Equal("14", Host.Find<timer>("timer").gameOverText.text);

@@ -22,6 +22,7 @@ public abstract class SceneTest
 	{
 		PlayerPrefs.DeleteAll();
 		Application.hasQuit = false;
+		main.startPlay = false;
 		Advertisement.noFill = Chartboost.noFill = StartAppWrapper.noFill = com.ap.AirPush.noFill = false;
 		Console.SetOut(output);
 		Host.Open();
