@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class ApBanner
@@ -21,11 +20,9 @@ public class ApBanner
 	
 	public ApBanner()
 	{
-		Type typeParam = typeof(ApEventsListener);
-		Type[] objParam = new Type[1] { typeParam};
 		// Each banner gets its own listener GameObject named with this object's hash code; the
 		// same hash string goes to the Java constructor.
-		GameObject go = new GameObject("ApEventsListener" + GetHashCode(), objParam);
+		GameObject go = new GameObject("ApEventsListener" + GetHashCode(), typeof(ApEventsListener));
 		eventsListener = go.GetComponent<ApEventsListener>();
 		apJavaBanner = new AndroidJavaObject("com.ap.unity.ApBannerUnity", "" + GetHashCode());
 	}

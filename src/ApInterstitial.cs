@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class ApInterstitial
@@ -8,11 +7,9 @@ public class ApInterstitial
 	
 	public ApInterstitial()
 	{
-		Type typeParam = typeof(ApEventsListener);
-		Type[] objParam = new Type[1] { typeParam};
 		// Listener GameObject and Java object share this instance's hash code as their identifying
 		// string.
-		GameObject go = new GameObject("ApEventsListener" + GetHashCode(), objParam);
+		GameObject go = new GameObject("ApEventsListener" + GetHashCode(), typeof(ApEventsListener));
 		// The listener outlives scene loads, as the singleton ad networks that own it do.
 		UnityEngine.Object.DontDestroyOnLoad(go);
 		eventsListener = go.GetComponent<ApEventsListener>();

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 public class ApWidget
@@ -11,10 +10,8 @@ public class ApWidget
 
 	public ApWidget()
 	{
-		Type typeParam = typeof(ApEventsListener);
-		Type[] objParam = new Type[1] { typeParam};
 		// Listener GameObject and Java widget share this object's hash code as their name string.
-		GameObject go = new GameObject("ApEventsListener" + GetHashCode(), objParam);
+		GameObject go = new GameObject("ApEventsListener" + GetHashCode(), typeof(ApEventsListener));
 		// The listener outlives scene loads, as the singleton ad networks that own it do.
 		UnityEngine.Object.DontDestroyOnLoad(go);
 		eventsListener = go.GetComponent<ApEventsListener>();
