@@ -3,7 +3,7 @@ public  class N_AirpushWidget : IAds
 {
 	public bool hasAd 		= false;
 	static N_AirpushWidget _instance;
-	ApWidget apInterstitial = new ApWidget();
+	ApWidget apWidget = new ApWidget();
 	public N_AirpushWidget()
 	{
 		
@@ -24,7 +24,7 @@ public  class N_AirpushWidget : IAds
 	public  void ini()
 	{
 		AirPush.init(AdsConfig.AirpushAPIKey, AdsConfig.AirpushAdID);
-		apInterstitial.eventsListener.OnLoaded += OnInterstitialLoadedHandler;
+		apWidget.eventsListener.OnLoaded += OnInterstitialLoadedHandler;
 	}
 	public   void OnInterstitialLoadedHandler()
 	{
@@ -34,13 +34,13 @@ public  class N_AirpushWidget : IAds
 	{
 		if (IsAviableIntersitial())
 			return;
-		apInterstitial.Load();
+		apWidget.Load();
 	}
 	public void ShowAds()
 	{
 		// Cleared before showing, so LoadAds will load again instead of returning early.
 		hasAd 	= false;
-		apInterstitial.Show();
+		apWidget.Show();
 	}
 	public  bool IsAviableIntersitial()
 	{
@@ -51,9 +51,9 @@ public  class N_AirpushWidget : IAds
 	/// </summary>
 	public void Dissmiss()
 	{
-		if (apInterstitial != null)
+		if (apWidget != null)
 		{
-			apInterstitial.Destroy();
+			apWidget.Destroy();
 		}
 	}
 }
